@@ -32,6 +32,8 @@ namespace ErrorDisplay
         public MainWindow()
         {
             InitializeComponent();
+            StartupChecker();
+            OneAtATime();
             // Reads the globals during construction, so they must be set before the window is
             // created.
             LabelContent();
