@@ -99,6 +99,8 @@ namespace ErrorDisplay
                     NotifyOffTimer.Tick += new System.EventHandler(NotifyOFf_Timer);
                     NotifyOffTimer.Interval = new System.TimeSpan(0, 0, 1); // 1 seconds
                     NotifyOffTimer.Start();
+                    //Stop the countdown however the window closes, so it does not tick on a closed window.
+                    Closed += (sender, e) => NotifyOffTimer.Stop();
                 }
             }
             else
