@@ -96,7 +96,7 @@ namespace ErrorDisplay
                 if (ErrorDisplayGlobals.IsTimerStart)
                 {
                     //Create the timer for the NotifyOff
-                    NotifyOffTimer.Tick += new System.EventHandler(NotifyOFf_Timer);
+                    NotifyOffTimer.Tick += new System.EventHandler(NotifyOff_Timer);
                     NotifyOffTimer.Interval = new System.TimeSpan(0, 0, 1); // 1 seconds
                     NotifyOffTimer.Start();
                     //Stop the countdown however the window closes, so it does not tick on a closed window.
@@ -124,7 +124,7 @@ namespace ErrorDisplay
             }
         }
         //Timer for notify off message.
-        private void NotifyOFf_Timer(object sender, System.EventArgs e)
+        private void NotifyOff_Timer(object sender, System.EventArgs e)
         {
             //Check to see if timer is zero or less then shut down current application.
             ErrorOrNotToError.Content = "Just to let you know... " + NotifyThreeSeconds.ToString();
