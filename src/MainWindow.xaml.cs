@@ -23,7 +23,7 @@ namespace ErrorDisplay
         /// Shown in the label, then decremented each tick; from 5 the label reads 5 down to 0 and
         /// the window closes on the sixth tick.
         /// </summary>
-        private int NotifyThreeSeconds = 5;
+        private int NotifyFiveSeconds = 5;
         /// <summary>
         /// Static so the display's named mutex stays referenced while the process runs.
         /// </summary>
@@ -127,14 +127,14 @@ namespace ErrorDisplay
         private void NotifyOff_Timer(object sender, System.EventArgs e)
         {
             //Check to see if timer is zero or less then shut down current application.
-            ErrorOrNotToError.Content = "Just to let you know... " + NotifyThreeSeconds.ToString();
-            if (NotifyThreeSeconds == 0 | NotifyThreeSeconds < 0)
+            ErrorOrNotToError.Content = "Just to let you know... " + NotifyFiveSeconds.ToString();
+            if (NotifyFiveSeconds == 0 | NotifyFiveSeconds < 0)
             {
                 Close(); //Shut everything down when time runs out.
             }
             else
             {
-                NotifyThreeSeconds = NotifyThreeSeconds - 1;
+                NotifyFiveSeconds = NotifyFiveSeconds - 1;
             }
         }
         //Button Event to shutdown Error Display Windows.
